@@ -6,19 +6,19 @@ using TCPOS.FrontEnd.BusinessLogic;
 using TCPOS.FrontEnd.BusinessLogic.Plugins;
 using TCPOS.FrontEnd.Devices.SharedInterfaces;
 
-BLogic bl = new BLogic();
-PluginManager pm = new PluginManager();
-new GTNplugin().Register(bl, pm);
+BLogic BL = new BLogic();
+PluginManager PM = new PluginManager();
+new GTNplugin().Register(BL, PM);
 
 bool processed = false;
 string articleCode = "8001234567890";
-pm.OnBarcodeRead(new BarcodeInfo(), ref processed);
-pm.OnBarcodeNotFound(new BarcodeInfo(), ref articleCode, ref processed);
-pm.OnAfterAddArticle(new TransArticle(), new BarcodeInfo(), ref processed);
+PM.OnBarcodeRead(new BarcodeInfo(), ref processed);
+PM.OnBarcodeNotFound(new BarcodeInfo(), ref articleCode, ref processed);
+PM.OnAfterAddArticle(new TransArticle(), new BarcodeInfo(), ref processed);
 // A keyed-in article has no barcode info, so it sends no command.
-pm.OnAfterAddArticle(new TransArticle(), null, ref processed);
+PM.OnAfterAddArticle(new TransArticle(), null, ref processed);
 
-foreach (KeyData kd in bl.ProcessedKeys)
+foreach (KeyData kd in BL.ProcessedKeys)
 {
     Console.WriteLine($"{(FuncKeysEnum)kd.FunctionCode} {(ImportFromIVABarcodeParametersEnum)kd.FunctionParameter} {(ImportFromIVABarcodeSecondaryParametersEnum)kd.SecondaryFunctionParameter}");
 }
