@@ -50,7 +50,7 @@ namespace Plugin.TALTATOR.IVABarcode
         /// Scans are the only source of an added article with info set; for any other article info
         /// is null, and no command is sent.
         /// </summary>
-        private void PM_OnAfterAddArticle(TCPOS.FrontEnd.BusinessLogic.TransArticle transArt, TCPOS.FrontEnd.Devices.SharedInterfaces.BarcodeInfo info, ref bool removeArticle)
+        private void PM_OnAfterAddArticle(TransArticle transArt, BarcodeInfo info, ref bool removeArticle)
         {
             if (info != null)
             {
