@@ -19,9 +19,9 @@ namespace Plugin.TALTATOR.IVABarcode
         public void Register(BLogic BL, PluginManager PM)
         {
             this.BL = BL;
-            PM.OnBarcodeRead += new BarcodeReadEvent(Manager_OnBarcodeRead);
-            PM.OnBarcodeNotFound += new BarcodeNotFoundEvent(PM_OnBarcodeNotFound);
-            PM.OnAfterAddArticle += new AfterAddArticleEvent(PM_OnAfterAddArticle);
+            PM.OnBarcodeRead += Manager_OnBarcodeRead;
+            PM.OnBarcodeNotFound += PM_OnBarcodeNotFound;
+            PM.OnAfterAddArticle += PM_OnAfterAddArticle;
         }
 
         /// <summary>
