@@ -19,7 +19,7 @@ namespace Plugin.TALTATOR.IVABarcode
         public void Register(BLogic BL, PluginManager PM)
         {
             this.BL = BL;
-            PM.OnBarcodeRead += Manager_OnBarcodeRead;
+            PM.OnBarcodeRead += PM_OnBarcodeRead;
             PM.OnBarcodeNotFound += PM_OnBarcodeNotFound;
             PM.OnAfterAddArticle += PM_OnAfterAddArticle;
         }
@@ -28,7 +28,7 @@ namespace Plugin.TALTATOR.IVABarcode
         /// Neither info nor processed is touched, so the till's own barcode handling still goes on
         /// after the add command.
         /// </summary>
-        private void Manager_OnBarcodeRead(BarcodeInfo info, ref bool processed)
+        private void PM_OnBarcodeRead(BarcodeInfo info, ref bool processed)
         {
             KeyData kd = new KeyData();
             kd.FunctionCode = (int)FuncKeysEnum.IMPORTFROMIVABARCODE;
